@@ -45,6 +45,11 @@ public class ReklamInterstitial1 : MonoBehaviour
         reklamObjesi.Show();
     }
 
+    public void ReklamAc(bool ac)
+    {
+        StartCoroutine("ReklamiGoster");
+    }
+
     public void YeniReklamAl(object sender, EventArgs args)
     {
         AdRequest reklamtalebi = new AdRequest.Builder().Build();

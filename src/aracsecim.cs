@@ -16,7 +16,7 @@ public class aracsecim : MonoBehaviour {
         }
         if (Input.GetKeyDown(KeyCode.L))
         {
-            savedScore = PlayerPrefs.GetInt("skor");
+            savedScore = PlayerPrefs.GetInt("Score");
 
 
             Debug.Log(savedScore);
