@@ -30,10 +30,13 @@ namespace UnityEngine
 
         public void SendMessage(string methodName, object value) => gameObject.SendMessage(methodName, value);
 
-        /// <summary>Calls the method of that name, public or not, when this component has one.</summary>
+        /// <summary>This component's method of that name, public or not; null when it has none.</summary>
+        internal MethodInfo Method(string methodName) => GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+
+        /// <summary>Calls the method of that name when this component has one.</summary>
         internal bool Call(string methodName, object value = null)
         {
-            var method = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            var method = Method(methodName);
             if (method == null)
                 return false;
             method.Invoke(this, method.GetParameters().Length == 0 ? null : [value]);
@@ -49,7 +52,7 @@ namespace UnityEngine
         /// <summary>Runs the IEnumerator method up to its first yield now; Engine.Frame steps it on.</summary>
         public void StartCoroutine(string methodName)
         {
-            var routine = (IEnumerator)GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+            var routine = (IEnumerator)Method(methodName).Invoke(this, null);
             if (routine.MoveNext())
                 coroutines.Add(routine);
         }
